@@ -25,7 +25,7 @@ public class CreditContent : MonoBehaviour {
 	
 	private void Tampil()
 	{
-		gameObject.transform.GetChild(0).GetComponent<Text>().text = konten[indeks];
+		gameObject.transform.GetChild(0).GetComponent<UnityEngine.UI.Text>().text = konten[indeks];
 	}
 	
 	private void Ganti()

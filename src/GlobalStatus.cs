@@ -10,7 +10,7 @@ public class GlobalStatus : MonoBehaviour {
 	public static int nyawa;
 	
 	public GameObject tulisanKoin;
-	GameObject tulisanNyawa;
+	public GameObject tulisanNyawa;
 	
 	// Use this for initialization
 	void Start () {
@@ -25,14 +25,13 @@ public class GlobalStatus : MonoBehaviour {
 	//===============Koin===========
 	public void UpdateTulisanKoin()
 	{
-		tulisanKoin.GetComponent<Text>().text = GetKoin()+string.Empty;
+		tulisanKoin.GetComponent<UnityEngine.UI.Text>().text = GetKoin()+string.Empty;
 	}
 	
 	//===============Nyawa===========
 	public void UpdateTulisanNyawa()
 	{
-		// tulisanNyawa is never assigned here, so this call needs it set elsewhere first.
-		tulisanNyawa.GetComponent<Text>().text = GetNyawa()+string.Empty;
+		tulisanNyawa.GetComponent<UnityEngine.UI.Text>().text = GetNyawa()+string.Empty;
 	}
 	
 	//koin

@@ -60,9 +60,9 @@ public class JuriController : MonoBehaviour
 		evaNpc += "Score = "+npc.nilaiController.nilai;
 		
 		//untuk evaliasi user
-		evaluasiMenu.transform.GetChild(0).GetComponent<Text>().text = evaUser;
+		evaluasiMenu.transform.GetChild(0).GetComponent<UnityEngine.UI.Text>().text = evaUser;
 		//untuk evaluasi npc		
-		evaluasiMenu.transform.GetChild(1).GetComponent<Text>().text = evaNpc;
+		evaluasiMenu.transform.GetChild(1).GetComponent<UnityEngine.UI.Text>().text = evaNpc;
 		
 		evaluasiMenu.SetActive(true);
 		
@@ -99,7 +99,7 @@ public class JuriController : MonoBehaviour
 				break;
 		}
 		
-		tulisanWin.gameObject.transform.GetChild(0).GetComponent<Text>().text = siapaMenang;
+		tulisanWin.gameObject.transform.GetChild(0).GetComponent<UnityEngine.UI.Text>().text = siapaMenang;
 
 		tulisanWin.SetActive(true);
 		

@@ -46,7 +46,7 @@ public class LoadingController : MonoBehaviour {
 	}
 
 	public void SetDeskripsi(int indeks){
-		isiLoading.GetComponent<Text>().text = isiDeskripsi [indeks];
+		isiLoading.GetComponent<UnityEngine.UI.Text>().text = isiDeskripsi [indeks];
 	}
 
 	IEnumerator NungguLoading(){

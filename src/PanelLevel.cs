@@ -15,8 +15,8 @@ public class PanelLevel : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		transform.GetChild (1).GetComponent<Text> ().text = "Level " + level;
-		transform.GetChild (2).GetComponent<Text> ().text = deskripsi;
+		transform.GetChild (1).GetComponent<UnityEngine.UI.Text> ().text = "Level " + level;
+		transform.GetChild (2).GetComponent<UnityEngine.UI.Text> ().text = deskripsi;
 	}
 
 	public void GoToLevel(){

@@ -19,6 +19,10 @@ public class Waktu : MonoBehaviour {
 	void Start () {
 		// di awal, lama waktunya adalah aslinya
 		lamaWaktu = lamaWaktuAwal;
+		// lama babak dari setting
+		lamaWaktuAsli = PlayerPrefs.GetInt("settingLamaMain", lamaWaktuAsli);
+		// babak mulai tanpa pause
+		Time.timeScale = timeScale;
 	}
 	
 	// Update is called once per frame
@@ -35,9 +39,6 @@ public class Waktu : MonoBehaviour {
 		if (lamaWaktu == 0) {
 			selesai();
 		}
-		
-		// untuk pause
-		Time.timeScale = timeScale;
 	}
 	
 	void CountDown() {
