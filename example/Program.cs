@@ -45,17 +45,26 @@ public static class Program
 		return 0;
 	}
 
-	// yang tampak dari sebuah objek: tulisannya, panjang bar energi, pose dan posisi petarung
+	// yang tampak dari sebuah objek: tulisan, bar energi, pose petarung, gambar UI, pandangan kamera
 	static string Tampak(GameObject go)
 	{
+		SpriteRenderer sprite = go.GetComponent<SpriteRenderer>();
 		Character c = go.GetComponent<Character>();
-		if (c != null) return c.state + " at x " + go.transform.position.x.ToString("0.##");
-		Energi e = go.GetComponent<Energi>();
-		if (e != null) return "bar " + go.transform.localScale.x.ToString("0.##");
+		if (c != null) return c.state + " at x " + go.transform.position.x.ToString("0.##") + (sprite.sprite != null ? " as " + sprite.sprite : "") + Warna(sprite.color);
+		if (go.GetComponent<Camera>() != null) return "view at " + (Vector2)go.transform.position;
+		if (go.GetComponent<Energi>() != null) return "bar " + go.transform.localScale.x.ToString("0.##");
 		TextMesh t = go.GetComponent<TextMesh>();
+		if (t != null) return "'" + t.text.TrimEnd('\n').Replace("\n", " / ") + "'" + Warna(t.color);
 		UIText u = go.GetComponent<UIText>();
-		if (t != null || u != null) return "'" + (t != null ? t.text : u.text).TrimEnd('\n').Replace("\n", " / ") + "'";
-		return go.GetComponent<SpriteRenderer>() != null || go.GetComponent<UnityEngine.UI.Image>() != null ? "" : null;
+		if (u != null) return "'" + u.text.TrimEnd('\n').Replace("\n", " / ") + "'";
+		UnityEngine.UI.Image image = go.GetComponent<UnityEngine.UI.Image>();
+		if (image != null) return "at " + (Vector2)go.transform.position + Warna(image.color);
+		return sprite != null ? Warna(sprite.color) : null;
+	}
+
+	static string Warna(Color warna)
+	{
+		return warna.Equals(Color.white) ? "" : " in " + warna;
 	}
 
 	static void Lihat()
@@ -79,7 +88,7 @@ public static class Program
 		{
 			string lama;
 			if (!layar.TryGetValue(baru.Key, out lama))
-				Console.WriteLine(waktu + "+ " + baru.Key.name + " " + baru.Value + " at " + (Vector2)baru.Key.transform.position);
+				Console.WriteLine(waktu + "+ " + baru.Key.name + " " + baru.Value + (baru.Value.StartsWith("'") || baru.Value == "" ? " at " + (Vector2)baru.Key.transform.position : ""));
 			else if (lama != baru.Value)
 				Console.WriteLine(waktu + baru.Key.name + ": " + baru.Value);
 		}

@@ -466,6 +466,7 @@ public static class Scenes
 		// sasaran berdiri jauh di kanan, tanpa NPCController
 		Character sasaran = Obj("Sasaran", 30, 0).AddComponent<Character>();
 		sasaran.gameObject.AddComponent<Animator>();
+		sasaran.gameObject.AddComponent<SpriteRenderer>();
 		sasaran.gameObject.AddComponent<BoxCollider2D>();
 		user.musuh = sasaran;
 		sasaran.musuh = user;

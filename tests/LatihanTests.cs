@@ -19,10 +19,10 @@ public class LatihanTests : Uji
 	static void HancurkanRobot()
 	{
 		GameObject robot = TungguDekat("Robot(Clone)", 1.8f);
-		Main("tap User tendang");
+		Lakukan("tap User tendang");
 		Tunggu(0.4f);
 		TungguDekat("Robot(Clone)", 1.8f);
-		Main("tap User tendang");
+		Lakukan("tap User tendang");
 		Tunggu(0.4f);
 		Assert.DoesNotContain(robot, Host.Objects);
 	}
@@ -36,7 +36,7 @@ public class LatihanTests : Uji
 		GameObject duit = Pemain.Cari("Duit(Clone)");
 		Assert.NotNull(duit);
 		Assert.Equal(0, GlobalStatus.GetKoin());
-		while (Pemain.Cari("Duit(Clone)") != null) Main("tap User maju");
+		while (Pemain.Cari("Duit(Clone)") != null) Lakukan("tap User maju");
 		Assert.Equal(1, GlobalStatus.GetKoin());
 		Tunggu(0.1f);
 		Assert.Equal("1", Teks("Koin"));
@@ -55,7 +55,7 @@ public class LatihanTests : Uji
 	{
 		Buka("latihan");
 		GameObject benda = TungguDekat("Benda(Clone)", 1.2f);
-		Main("tap User bertahan");
+		Lakukan("tap User bertahan");
 		Tunggu(0.4f);
 		Assert.DoesNotContain(benda, Host.Objects);
 		GameObject duit = Pemain.Cari("Duit(Clone)");

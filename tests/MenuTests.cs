@@ -21,31 +21,31 @@ public class MenuTests : Uji
 	public void TombolMenuPindahScene()
 	{
 		Buka("main");
-		Main("tap Menu PindahScene 2");
+		Lakukan("tap Menu PindahScene 2");
 		Assert.Equal("karakter", Host.SceneName);
-		Main("tap PilihKarakter PilihKarakterYangIni 0");
-		Main("tap Menu NextLevel 3");
+		Lakukan("tap PilihKarakter PilihKarakterYangIni 0");
+		Lakukan("tap Menu NextLevel 3");
 		Assert.Equal("scene3", Host.SceneName);
-		Main("tap Menu Pause");
-		Main("tap Menu PindahSceneGlobal main");
+		Lakukan("tap Menu Pause");
+		Lakukan("tap Menu PindahSceneGlobal main");
 		Assert.Equal(1f, Time.timeScale);
-		Main("tap Menu SettingInMenu TombolSetting");
+		Lakukan("tap Menu SettingInMenu TombolSetting");
 		Assert.True(Tampil("PanelSetting"));
 		Assert.Contains("setting", Dari<Animator>("TombolSetting").triggers);
-		Main("tap Menu Close PanelSetting");
-		Main("tap Menu OpenPanel");
+		Lakukan("tap Menu Close PanelSetting");
+		Lakukan("tap Menu OpenPanel");
 		Assert.True(Tampil("PanelGlobal"));
-		Main("tap Menu ClosePanel");
+		Lakukan("tap Menu ClosePanel");
 		Assert.False(Tampil("PanelGlobal"));
-		Main("tap Menu Replay");
+		Lakukan("tap Menu Replay");
 		Assert.Equal("main", Host.SceneName);
-		Main("tap Menu MulaiKuis");
+		Lakukan("tap Menu MulaiKuis");
 		Assert.Equal("kuis", Host.SceneName);
 		Assert.Empty(Host.Objects);
 		Buka("main");
-		Main("tap Menu Award TombolAward");
+		Lakukan("tap Menu Award TombolAward");
 		Assert.Equal("award", Host.SceneName);
-		Main("tap Menu Quit");
+		Lakukan("tap Menu Quit");
 		Assert.True(Host.QuitRequested);
 	}
 
@@ -53,26 +53,26 @@ public class MenuTests : Uji
 	public void TombolKembaliBerurutan()
 	{
 		Buka("main");
-		Main("tap Menu Help TombolHelp");
-		Main("tap Menu Setting PanelSetting");
-		Main("key escape");
+		Lakukan("tap Menu Help TombolHelp");
+		Lakukan("tap Menu Setting PanelSetting");
+		Lakukan("key escape");
 		Assert.False(Tampil("PanelSetting"));
 		Assert.True(Tampil("PanelHelp"));
-		Main("key escape");
+		Lakukan("key escape");
 		Assert.False(Tampil("PanelHelp"));
-		Main("key escape");
+		Lakukan("key escape");
 		Assert.True(Tampil("PanelKeluar"));
-		Main("tap Menu CancelQuit");
+		Lakukan("tap Menu CancelQuit");
 		Assert.False(Tampil("PanelKeluar"));
 
 		Buka("level1");
-		Main("key escape");
+		Lakukan("key escape");
 		Assert.True(Tampil("PanelPause"));
 		Assert.Equal(0f, Time.timeScale);
-		Main("tap Menu Pause");
+		Lakukan("tap Menu Pause");
 
 		Buka("credit");
-		Main("key escape");
+		Lakukan("key escape");
 		Assert.Equal("main", Host.SceneName);
 	}
 
@@ -80,36 +80,36 @@ public class MenuTests : Uji
 	public void SettingBerputarDanSuaraMati()
 	{
 		Buka("main");
-		Main("tap Menu Setting PanelSetting");
+		Lakukan("tap Menu Setting PanelSetting");
 		Host.Step();
 		Assert.Equal("30 seconds", Teks("TombolWaktuTeks"));
 		Assert.Equal("on", Teks("TombolSoundTeks"));
-		Main("tap Setting ButtonLamaWaktu TombolWaktu");
+		Lakukan("tap Setting ButtonLamaWaktu TombolWaktu");
 		Assert.Equal("60 seconds", Teks("TombolWaktuTeks"));
-		Main("tap Setting ButtonMusic TombolMusic");
+		Lakukan("tap Setting ButtonMusic TombolMusic");
 		Assert.Equal("off", Teks("TombolMusicTeks"));
-		Main("tap Setting ButtonSound TombolSound");
+		Lakukan("tap Setting ButtonSound TombolSound");
 		Assert.Equal("off", Teks("TombolSoundTeks"));
 
 		// babak 60 detik: satu detik dua ketukan jam, bukan empat
 		Buka("level1");
 		Host.Step();
-		Main("set NPC enabled false");
+		Lakukan("set NPC enabled false");
 		Tunggu(4.1f);
 		Assert.Equal("120", Teks("Jam"));
 		Tunggu(1);
 		Assert.Equal("118", Teks("Jam"));
-		for (int i = 0; i < 5; i++) Main("tap User maju");
-		Main("tap User pukul");
+		for (int i = 0; i < 5; i++) Lakukan("tap User maju");
+		Lakukan("tap User pukul");
 		Tunggu(0.5f);
 		Assert.Equal(1, Dari<Nilai>("NilaiUser").nilai);
 		Assert.Equal(0, Dari<AudioSource>("NilaiUser").played);
 		Assert.Equal(0, Dari<AudioSource>("Npc").played);
 
 		Buka("main");
-		Main("tap Menu Setting PanelSetting");
-		Main("tap Setting ButtonLamaWaktu TombolWaktu");
-		Main("tap Setting ButtonLamaWaktu TombolWaktu");
+		Lakukan("tap Menu Setting PanelSetting");
+		Lakukan("tap Setting ButtonLamaWaktu TombolWaktu");
+		Lakukan("tap Setting ButtonLamaWaktu TombolWaktu");
 		Assert.Equal("30 seconds", Teks("TombolWaktuTeks"));
 		Assert.Equal("off", Teks("TombolMusicTeks"));
 	}
@@ -125,7 +125,7 @@ public class MenuTests : Uji
 		Assert.True(Tampil("Halaman4"));
 		Tunggu(5);
 		Assert.True(Tampil("Halaman4"));
-		Main("tap Halaman4 MunculkanSelanjutnya");
+		Lakukan("tap Halaman4 MunculkanSelanjutnya");
 		Assert.Equal("main", Host.SceneName);
 	}
 
@@ -145,13 +145,13 @@ public class MenuTests : Uji
 	public void KarakterTerpilihSampaiKeStage()
 	{
 		Buka("karakter");
-		Main("tap PilihKarakter Masuk");
+		Lakukan("tap PilihKarakter Masuk");
 		Assert.Equal(0f, Obj("Potret2").transform.position.x, 3);
-		Main("tap PilihKarakter PilihKarakterYangIni 1");
+		Lakukan("tap PilihKarakter PilihKarakterYangIni 1");
 		Host.Step();
 		Assert.Equal(Color.red, Dari<Image>("Potret2").color);
 		Assert.Equal(Color.white, Dari<Image>("Potret1").color);
-		Main("tap Menu PindahScene level1");
+		Lakukan("tap Menu PindahScene level1");
 		Assert.Equal("Karakter2Kiri", Dari<SpriteRenderer>("User").sprite.name);
 		Assert.Equal("Karakter2", Dari<Animator>("User").runtimeAnimatorController.name);
 		KarakterController pilih = Dari<KarakterController>("PilihKarakter");
@@ -166,10 +166,10 @@ public class MenuTests : Uji
 		Tunggu(0.1f);
 		Assert.Equal(5, Host.Objects.Count(o => o.name == "Koin(Clone)"));
 		Assert.Equal("Level 2", Teks("LabelKoin#2"));
-		Main("click Koin(Clone)#2");
+		Lakukan("click Koin(Clone)#2");
 		Assert.Equal("Level 2", Teks("JudulLevel"));
 		Assert.Equal("Lawan mulai menyerang balik.", Teks("DeskripsiLevel"));
-		Main("tap PanelLevel GoToLevel");
+		Lakukan("tap PanelLevel GoToLevel");
 		Assert.Equal("loading", Host.SceneName);
 		Host.Step();
 		Assert.Contains(Teks("Tips"), File.ReadAllLines(Path.Combine(System.AppContext.BaseDirectory, "Resources", "tips.txt")));
@@ -184,26 +184,26 @@ public class MenuTests : Uji
 	public void GeserBerhentiDiHalamanPertamaDanTerakhir()
 	{
 		Buka("pilihlevel");
-		Main("swipe 200 0");
+		Lakukan("swipe 200 0");
 		Tunggu(1);
 		Assert.Equal(0f, Obj("MainCamera").transform.position.x);
 		for (int i = 0; i < 5; i++)
 		{
-			Main("swipe -200 0");
+			Lakukan("swipe -200 0");
 			Tunggu(1);
 		}
 		Assert.Equal(40f, Obj("MainCamera").transform.position.x);
-		Main("swipe 200 0");
+		Lakukan("swipe 200 0");
 		Tunggu(1);
 		Assert.Equal(30f, Obj("MainCamera").transform.position.x);
 
 		Buka("award");
-		Main("swipe 0 -200");
+		Lakukan("swipe 0 -200");
 		Tunggu(1);
 		Assert.Equal(0f, Obj("MainCamera").transform.position.y);
 		for (int i = 0; i < 3; i++)
 		{
-			Main("swipe 0 200");
+			Lakukan("swipe 0 200");
 			Tunggu(1);
 		}
 		Assert.Equal(-20f, Obj("MainCamera").transform.position.y);
@@ -225,12 +225,12 @@ public class MenuTests : Uji
 		string file = Path.GetTempFileName();
 		PlayerPrefs.Open(file);
 		Buka("main");
-		Main("tap GlobalStatus CobaTambahKoin 3");
+		Lakukan("tap GlobalStatus CobaTambahKoin 3");
 		Assert.Equal("3", Teks("Koin"));
-		Main("tap GlobalStatus UpdateTulisanNyawa");
+		Lakukan("tap GlobalStatus UpdateTulisanNyawa");
 		Assert.Equal("5", Teks("Nyawa"));
-		Main("tap Save SetScore 2 15");
-		Main("tap Save SetLock 2 1");
+		Lakukan("tap Save SetScore 2 15");
+		Lakukan("tap Save SetLock 2 1");
 
 		Host.Reset();
 		PlayerPrefs.Open(file);

@@ -11,14 +11,14 @@ public class PertarunganTests : Uji
 	{
 		Buka("level1");
 		Host.Step();
-		Main("set NPC enabled false");
+		Lakukan("set NPC enabled false");
 		Tunggu(3.5f);
 		Assert.True(Dari<BabakController>("Babak").bolehMulai);
 	}
 
 	static void Mendekat()
 	{
-		for (int i = 0; i < 5; i++) Main("tap User maju");
+		for (int i = 0; i < 5; i++) Lakukan("tap User maju");
 		Assert.Equal(0.5f, Obj("User").transform.position.x, 3);
 	}
 
@@ -54,17 +54,17 @@ public class PertarunganTests : Uji
 		string catatan = Path.GetTempFileName();
 		Buka("level1");
 		// satu keputusan otomatis (jauh, energi penuh: maju), lalu keputusan dari tombol
-		Main("set NPC kecepatanGerak 1000");
+		Lakukan("set NPC kecepatanGerak 1000");
 		Tunggu(4.5f);
 		Mendekat();
-		Main("set NPC UjiCoba true");
-		Main("set NPC FILE_NAME " + catatan);
-		Main("tap User maju");
-		Main("set EnergiNpc currEnergi 15");
+		Lakukan("set NPC UjiCoba true");
+		Lakukan("set NPC FILE_NAME " + catatan);
+		Lakukan("tap User maju");
+		Lakukan("set EnergiNpc currEnergi 15");
 		Character npc = Dari<Character>("Npc");
 		Assert.Equal(0, npc.jumlahPukulan);
 		// user maju, dekat, energi cukup untuk pukulan: baris "pukul"
-		Main("tap NPC DecisionTree");
+		Lakukan("tap NPC DecisionTree");
 		Assert.Equal("pukul", npc.state);
 		Assert.Equal(1, npc.jumlahPukulan);
 		Assert.Equal("maju|dekat|n>=pukulan|pukul|", File.ReadAllText(catatan).Trim());
@@ -75,14 +75,14 @@ public class PertarunganTests : Uji
 	{
 		MulaiTanpaNpc();
 		Mendekat();
-		Main("tap User pukul");
+		Lakukan("tap User pukul");
 		Tunggu(0.5f);
 		Character user = Dari<Character>("User");
 		Assert.Equal(1, user.nilaiController.nilai);
 		Assert.Equal(1, user.jumlahPukulanMasuk);
 		Assert.Contains("Jumlah pukulan masuk: 1", Teks("StatusUser"));
 		Assert.Equal(1, Dari<AudioSource>("Npc").played);
-		Main("tap User tendang");
+		Lakukan("tap User tendang");
 		Tunggu(0.5f);
 		Assert.Equal(3, user.nilaiController.nilai);
 		Assert.Equal(1, user.jumlahTendanganMasuk);
@@ -94,19 +94,19 @@ public class PertarunganTests : Uji
 	{
 		MulaiTanpaNpc();
 		Mendekat();
-		Main("tap Npc bertahan");
-		Main("tap User pukul");
+		Lakukan("tap Npc bertahan");
+		Lakukan("tap User pukul");
 		Tunggu(0.5f);
 		Assert.Equal(0, Dari<Nilai>("NilaiUser").nilai);
-		Assert.Empty(Host.Objects.Where(o => o.name == "Pukulan(Clone)"));
+		Assert.DoesNotContain(Host.Objects, o => o.name == "Pukulan(Clone)");
 	}
 
 	[Fact]
 	public void EnergiKurangTidakMenyerang()
 	{
 		MulaiTanpaNpc();
-		Main("set EnergiUser currEnergi 15");
-		Main("tap User tendang");
+		Lakukan("set EnergiUser currEnergi 15");
+		Lakukan("tap User tendang");
 		Assert.Equal(0, Dari<Character>("User").jumlahTendangan);
 		Assert.Equal("'Energy Not Enough'", "'" + Teks("NamaGerakan(Clone)") + "'");
 		Assert.Null(Pemain.Cari("Tendangan(Clone)"));
@@ -117,10 +117,10 @@ public class PertarunganTests : Uji
 	public void GarisKeluarMengembalikanKeduanya()
 	{
 		MulaiTanpaNpc();
-		Main("tap Npc maju");
-		Main("drag Joystick 60 150");
+		Lakukan("tap Npc maju");
+		Lakukan("drag Joystick 60 150");
 		Tunggu(2);
-		Main("release Joystick");
+		Lakukan("release Joystick");
 		Assert.True(Tampil("Out(Clone)"));
 		Assert.True(Obj("User").transform.position.x > -5);
 		Assert.Equal(2f, Obj("Npc").transform.position.x, 3);
@@ -130,13 +130,13 @@ public class PertarunganTests : Uji
 	public void JoystickBerjalanDanMelompat()
 	{
 		MulaiTanpaNpc();
-		Main("drag Joystick 240 150");
+		Lakukan("drag Joystick 240 150");
 		Tunggu(0.5f);
 		Assert.True(Obj("User").transform.position.x > -2);
-		Main("drag Joystick 150 250");
+		Lakukan("drag Joystick 150 250");
 		Tunggu(0.7f);
 		Assert.True(Obj("User").transform.position.y > 0);
-		Main("release Joystick");
+		Lakukan("release Joystick");
 		Tunggu(1);
 		Assert.Equal(0f, Obj("User").transform.position.y, 1);
 		Assert.Equal("diam", Dari<Character>("User").state);
@@ -147,17 +147,17 @@ public class PertarunganTests : Uji
 	{
 		Buka("level1");
 		Tunggu(6);
-		Main("set EnergiUser currEnergi 50");
-		Main("tap Menu Pause");
+		Lakukan("set EnergiUser currEnergi 50");
+		Lakukan("tap Menu Pause");
 		string jam = Teks("Jam");
 		Assert.True(Tampil("PanelPause"));
 		Tunggu(3);
 		Assert.Equal(jam, Teks("Jam"));
 		Assert.Equal(50f, Dari<Energi>("EnergiUser").currEnergi);
-		Main("key escape");
+		Lakukan("key escape");
 		Assert.False(Tampil("PanelPause"));
 		Assert.Equal(0f, Time.timeScale);
-		Main("tap Menu Pause");
+		Lakukan("tap Menu Pause");
 		Assert.Equal(1f, Time.timeScale);
 		Tunggu(2);
 		Assert.NotEqual(jam, Teks("Jam"));
@@ -169,7 +169,7 @@ public class PertarunganTests : Uji
 	{
 		MulaiTanpaNpc();
 		Mendekat();
-		Main("tap User pukul");
+		Lakukan("tap User pukul");
 		Tunggu(28);
 		Assert.Equal(Color.red, Dari<TextMesh>("Jam").color);
 		Tunggu(4);
@@ -189,10 +189,10 @@ public class PertarunganTests : Uji
 	public void SeriMenambahSatuBabak()
 	{
 		MulaiTanpaNpc();
-		Main("tap User maju");
+		Lakukan("tap User maju");
 		Tunggu(33.5f);
 		Assert.Equal("Draw", Teks("TeksWin"));
-		Main("set EnergiUser currEnergi 20");
+		Lakukan("set EnergiUser currEnergi 20");
 		Tunggu(2.1f);
 		BabakController babak = Dari<BabakController>("Babak");
 		Assert.Equal(2, babak.babak);

@@ -26,7 +26,7 @@ public abstract class Uji : IDisposable
 	protected static void Buka(string scene) { Host.Load(scene); }
 	protected static void Tunggu(float detik) { Host.Seconds(detik); }
 
-	protected static void Main(string perintah)
+	protected static void Lakukan(string perintah)
 	{
 		Assert.Null(Pemain.Jalankan(perintah));
 	}
