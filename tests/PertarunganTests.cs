@@ -164,25 +164,27 @@ public class PertarunganTests : Uji
 		Assert.True(Dari<Energi>("EnergiUser").currEnergi > 50);
 	}
 
-	[Fact]
-	public void WaktuHabisLaluJuriMemutuskan()
+	[Theory]
+	[InlineData("User", "EvaluasiUser", "User Won", "MenuMenang", "MenuKalah")]
+	[InlineData("Npc", "EvaluasiNpc", "NPC Won", "MenuKalah", "MenuMenang")]
+	public void WaktuHabisLaluJuriMemutuskan(string penyerang, string evaluasi, string pemenang, string menu, string bukanMenu)
 	{
 		MulaiTanpaNpc();
 		Mendekat();
-		Lakukan("tap User pukul");
+		Lakukan("tap " + penyerang + " pukul");
 		Tunggu(28);
 		Assert.Equal(Color.red, Dari<TextMesh>("Jam").color);
 		Tunggu(4);
 		Assert.True(Tampil("TimesUp(Clone)"));
 		Assert.True(Tampil("Evaluasi"));
-		Assert.Contains("Hit Points = 1", Teks("EvaluasiUser"));
-		Assert.Contains("Score = 0", Teks("EvaluasiNpc"));
+		Assert.Contains("Hit Points = 1", Teks(evaluasi));
+		Assert.Contains("Score = 1", Teks(evaluasi));
 		Tunggu(2);
-		Assert.Equal("User Won", Teks("TeksWin"));
+		Assert.Equal(pemenang, Teks("TeksWin"));
 		Tunggu(2);
-		Assert.True(Tampil("MenuMenang"));
+		Assert.True(Tampil(menu));
 		Assert.False(Tampil("Evaluasi"));
-		Assert.False(Tampil("MenuKalah"));
+		Assert.False(Tampil(bukanMenu));
 	}
 
 	[Fact]
