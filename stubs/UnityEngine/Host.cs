@@ -119,8 +119,7 @@ namespace UnityEngine
 		public static void Step()
 		{
 			Frame++;
-			Time.deltaTime = FrameTime * Time.timeScale;
-			now += Time.deltaTime;
+			now += FrameTime * Time.timeScale;
 			foreach (MonoBehaviour b in Live())
 			{
 				Awaken(b);
@@ -275,8 +274,8 @@ namespace UnityEngine
 					if (!Overlap(a, b)) continue;
 					current.Add((a, b));
 					if (touching.Contains((a, b))) continue;
-					foreach (MonoBehaviour m in a.components.OfType<MonoBehaviour>().ToList()) Send(m, "OnCollisionEnter2D", new Collision2D(b));
-					foreach (MonoBehaviour m in b.components.OfType<MonoBehaviour>().ToList()) Send(m, "OnCollisionEnter2D", new Collision2D(a));
+					SendAll(a, "OnCollisionEnter2D", new Collision2D(b));
+					SendAll(b, "OnCollisionEnter2D", new Collision2D(a));
 				}
 			touching = current;
 		}
@@ -290,9 +289,11 @@ namespace UnityEngine
 		}
 
 		/// <summary>A tap on a world object: its behaviours get OnMouseDown.</summary>
-		public static void Tap(GameObject go)
+		public static void Tap(GameObject go) { SendAll(go, "OnMouseDown"); }
+
+		static void SendAll(GameObject go, string message, object argument = null)
 		{
-			foreach (MonoBehaviour m in go.components.OfType<MonoBehaviour>().ToList()) Send(m, "OnMouseDown");
+			foreach (MonoBehaviour m in go.components.OfType<MonoBehaviour>().ToList()) Send(m, message, argument);
 		}
 
 		internal static Object Instantiate(Object original)

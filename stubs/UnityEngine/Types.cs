@@ -66,7 +66,6 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float timeScale = 1;
-		public static float deltaTime { get; internal set; }
 		public static float time { get { return (float)Host.now; } }
 	}
 
