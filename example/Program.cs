@@ -9,11 +9,12 @@ using UIText = UnityEngine.UI.Text;
 /// <summary>
 /// The start: plays the Unity player's part. It opens a scene (splash by default), reads the
 /// player's commands from standard input and, frame by frame, prints what the screen shows that
-/// changed: a scene loaded, texts that appeared or changed, objects shown or hidden.
+/// changed: a scene loaded, texts that appeared or changed, objects shown or hidden, sounds played.
 /// </summary>
 public static class Program
 {
 	static Dictionary<GameObject, string> layar = new Dictionary<GameObject, string>();
+	static Dictionary<AudioSource, int> bunyi = new Dictionary<AudioSource, int>();
 	static string scene = "";
 
 	public static int Main(string[] args)
@@ -50,7 +51,7 @@ public static class Program
 	{
 		SpriteRenderer sprite = go.GetComponent<SpriteRenderer>();
 		Character c = go.GetComponent<Character>();
-		if (c != null) return c.state + " at x " + go.transform.position.x.ToString("0.##") + (sprite.sprite != null ? " as " + sprite.sprite : "") + Warna(sprite.color);
+		if (c != null) return c.state + " at x " + go.transform.position.x.ToString("0.##") + (go.transform.position.y != 0 ? " y " + go.transform.position.y.ToString("0.##") : "") + (sprite.sprite != null ? " as " + sprite.sprite : "") + Warna(sprite.color);
 		if (go.GetComponent<Camera>() != null) return "view at " + (Vector2)go.transform.position;
 		if (go.GetComponent<Energi>() != null) return "bar " + go.transform.localScale.x.ToString("0.##");
 		TextMesh t = go.GetComponent<TextMesh>();
@@ -93,6 +94,17 @@ public static class Program
 				Console.WriteLine(waktu + baru.Key.name + ": " + baru.Value);
 		}
 		layar = sekarang;
+		// suara yang dimainkan di frame ini
+		var diputar = new Dictionary<AudioSource, int>();
+		foreach (GameObject go in Host.Objects)
+			foreach (AudioSource a in go.GetComponents<AudioSource>())
+			{
+				int lama;
+				bunyi.TryGetValue(a, out lama);
+				if (a.played > lama) Console.WriteLine(waktu + "sound " + go.name);
+				diputar[a] = a.played;
+			}
+		bunyi = diputar;
 	}
 
 	static void Tampilkan()
