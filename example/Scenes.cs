@@ -434,7 +434,7 @@ public static class Scenes
 		ai.start = babak;
 		ai.nama_file = "keputusan";
 		ai.banyakAtribut = 4;
-		ai.panjangData = 72;
+		ai.panjangData = 80;
 		ai.namaAtribut = new[] { "gerak_user", "jarak_user", "energi_npc", "hasil" };
 		ai.FILE_NAME = "ujicoba.txt";
 

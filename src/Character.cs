@@ -101,7 +101,11 @@ public class Character : MonoBehaviour
 	{
 		// The jump advances one jarakLompat step per frame, so its speed depends on frame rate.
 		gerakLompat();
-		ColliderBerdiri();
+		// collider menunduk bertahan sampai gerakan menunduk selesai
+		if(!state.Equals("menunduk"))
+		{
+			ColliderBerdiri();
+		}
 		// While idle, diam re-fires its trigger every frame so the facing follows the opponent.
 		if(state.Equals("diam"))
 		{
@@ -264,9 +268,8 @@ public class Character : MonoBehaviour
 	public void menundukKanan()
 	{
 		string cerita = "menunduk_kanan";
-		// Crouching reports "diam", so Update immediately calls diam, which restores the standing
-		// collider and idle trigger.
-		state = "diam";
+		// Crouching reports "menunduk" until AbisGerak returns the fighter to idle.
+		state = "menunduk";
 		gerakan.SetTrigger(cerita);
 		StartCoroutine("AbisGerak");
 	}
@@ -275,7 +278,7 @@ public class Character : MonoBehaviour
 	public void menundukKiri()
 	{
 		string cerita = "menunduk_kiri";
-		state = "diam";
+		state = "menunduk";
 		gerakan.SetTrigger(cerita);
 		StartCoroutine("AbisGerak");
 	}
@@ -704,7 +707,7 @@ public class Character : MonoBehaviour
 			audioTerserang.PlayOneShot(this.audio.clip);
 		}
 		
-		buatEfekSerangan(efekSeranganX,coll.transform.position.y+efekSeranganY);
+		buatEfekSerangan(efekSeranganX,coll.transform.position.y-this.transform.position.y+efekSeranganY);
 		// Destroying the hitbox ensures one attack scores at most once.
 		Destroy(coll.gameObject);		
 	}

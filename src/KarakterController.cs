@@ -59,9 +59,13 @@ public class KarakterController : MonoBehaviour
 	//method untuk menentukan indeks user dan indeks npc acak
 	private void SetIndeks()
 	{
-		// Falls back to character 0 if none was saved; the NPC is random over 0..banyakPilihan-1,
-		// so banyakPilihan must not exceed the array lengths.
+		// Falls back to character 0 if none was saved or none was chosen (-1); the NPC is random
+		// over 0..banyakPilihan-1, so banyakPilihan must not exceed the array lengths.
 		indeksUser = PlayerPrefs.GetInt("karakter",0);
+		if(indeksUser < 0)
+		{
+			indeksUser = 0;
+		}
 		indeksNpc = Random.Range(0,banyakPilihan);
 	}
 	

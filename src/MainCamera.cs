@@ -91,8 +91,8 @@ public class MainCamera : MonoBehaviour {
 
 	/// <summary>
 	/// Each flag moves the camera banyakPergeseran per frame until the accumulated amount reaches
-	/// geser. With geser 1 and step 0.1 that is about ten frames, and float rounding can overshoot
-	/// slightly.
+	/// geser. With geser 1 and step 0.1 that is about ten frames; float rounding can overshoot
+	/// slightly, so the camera is then set on the page, a whole multiple of geser.
 	/// </summary>
 	public void Bergeser(){
 		//kalo boolean geser kanan di panggil
@@ -108,6 +108,9 @@ public class MainCamera : MonoBehaviour {
 			
 				//matikan boolean biar gak geser lagi
 				kanan = false;
+
+				//pas di halaman, tanpa sisa pembulatan float
+				transform.position = new Vector3 (Mathf.Round(transform.position.x / geser) * geser, transform.position.y, transform.position.z);
 			
 				//ngeset variabel pergeseran ke  nilai awal
 				pergeseran = 0;
@@ -129,6 +132,9 @@ public class MainCamera : MonoBehaviour {
 			
 				//matikan boolean biar gak geser lagi
 				kiri = false;
+
+				//pas di halaman, tanpa sisa pembulatan float
+				transform.position = new Vector3 (Mathf.Round(transform.position.x / geser) * geser, transform.position.y, transform.position.z);
 			
 				//ngeset variabel pergeseran ke nilai awal
 				pergeseran = 0;
@@ -150,6 +156,9 @@ public class MainCamera : MonoBehaviour {
 				
 				//matikan boolean biar gak geser lagi
 				atas = false;
+
+				//pas di halaman, tanpa sisa pembulatan float
+				transform.position = new Vector3 (transform.position.x, Mathf.Round(transform.position.y / geser) * geser, transform.position.z);
 				
 				//ngeset variabel pergeseran ke nilai awal
 				pergeseran = 0;
@@ -171,6 +180,9 @@ public class MainCamera : MonoBehaviour {
 				
 				//matikan boolean biar gak geser lagi
 				bawah = false;
+
+				//pas di halaman, tanpa sisa pembulatan float
+				transform.position = new Vector3 (transform.position.x, Mathf.Round(transform.position.y / geser) * geser, transform.position.z);
 				
 				//ngeset variabel pergeseran ke  nilai awal
 				pergeseran = 0;
@@ -183,8 +195,7 @@ public class MainCamera : MonoBehaviour {
 	
 	
 	public bool CekKiri(){
-		// Exact float comparison: the edge is only detected if the position lands exactly on 0, so
-		// geser should be a whole multiple of banyakPergeseran.
+		// Exact float comparison: Bergeser ends every slide exactly on a page, so 0 is the first.
 		if (transform.position.x == 0) {
 			return true;
 		} 

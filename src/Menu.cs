@@ -125,6 +125,11 @@ public class Menu : MonoBehaviour {
 	}
 
 	public void Replay(){
+		//memastikan time scale normal
+		if (Time.timeScale == 0) {
+			Time.timeScale = 1;
+		}
+
 		// Reloads the current scene by name to restart it.
 		Application.LoadLevel (Application.loadedLevelName);
 	}
@@ -134,6 +139,11 @@ public class Menu : MonoBehaviour {
 	/// GetScene.
 	/// </summary>
 	public void Loading(string scene){
+		//memastikan time scale normal
+		if (Time.timeScale == 0) {
+			Time.timeScale = 1;
+		}
+
 		LoadingController.SetScene(scene);
 		
 		Application.LoadLevel("loading");

@@ -239,13 +239,13 @@ public class NPCController : MonoBehaviour {
 
 	private void gerakMundur(){
 		//fungsi buat mundur
-		int pilih = UnityEngine.Random.Range(1, peluangDiam+peluangMaju+1);
+		int pilih = UnityEngine.Random.Range(1, peluangDiam+peluangMundur+1);
 			
 		if (pilih > 0 && pilih <= peluangDiam) {
 				
 			npc.diam ();
 				
-		}else if (pilih > peluangDiam && pilih <= peluangDiam+peluangMaju) {
+		}else if (pilih > peluangDiam && pilih <= peluangDiam+peluangMundur) {
 
 			if(karakterUser.transform.position.x > npc.transform.position.x){
 				gerakKeKiri();
@@ -605,7 +605,8 @@ public class NPCController : MonoBehaviour {
 	
 	/// <summary>
 	/// Every line must have at least banyakAtribut fields separated by '|', and the file must hold
-	/// no more than panjangData lines, including a trailing empty line, or indexing fails.
+	/// no more than panjangData lines, empty lines aside, or indexing fails; panjangData then
+	/// becomes the number of lines read.
 	/// </summary>
 	public string[,] ReadFile(string file_path){
 		
@@ -620,6 +621,11 @@ public class NPCController : MonoBehaviour {
 		
 		foreach(string line in lines){
 			
+			//baris kosong (misal di akhir file) dilewati
+			if(line.Trim().Length == 0){
+				continue;
+			}
+			
 			//pisahin berdasarkan tanda |
 			string[] value = line.Split(new Char [] {'|'});
 			
@@ -631,6 +637,9 @@ public class NPCController : MonoBehaviour {
 			
 			countData++;
 		}
+		
+		//baris yang tidak terisi tidak ikut dihitung
+		panjangData = countData;
 		
 		return returnValue;
 		
@@ -821,7 +830,7 @@ public class NPCController : MonoBehaviour {
 		
 		int indeksnya = 0;
 		
-		for(int y = 0; y < banyakAtribut; y++){
+		for(int y = 0; y < banyakAtributAbadi; y++){
 			
 			int value = 0;
 			
@@ -899,7 +908,7 @@ public class NPCController : MonoBehaviour {
 				}
 			}
 			
-			panjangAwal = reading.Length;
+			panjangAwal = c;
 		}
 		
 		return data[reading[0], banyakAtributAbadi-1];

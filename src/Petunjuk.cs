@@ -47,6 +47,11 @@ public class Petunjuk : MonoBehaviour {
 
 		} else {
 			
+			// halaman terakhir kembali ke main, seperti MunculkanSelanjutnya
+			if(terakhir){
+				Application.LoadLevel("main");
+			}
+			
 			gameObject.SetActive(false);
 		
 		}

@@ -42,6 +42,17 @@ public class MenuTests : Uji
 		Lakukan("tap Menu MulaiKuis");
 		Assert.Equal("kuis", Host.SceneName);
 		Assert.Empty(Host.Objects);
+		// dari panel pause: loading tetap berjalan, latihan yang diulang tidak beku
+		Buka("level1");
+		Host.Step();
+		Lakukan("tap Menu Pause");
+		Lakukan("tap Menu Loading main");
+		Tunggu(3.1f);
+		Assert.Equal("main", Host.SceneName);
+		Buka("latihan");
+		Lakukan("tap Menu Pause");
+		Lakukan("tap Menu Replay");
+		Assert.Equal(1f, Time.timeScale);
 		Buka("main");
 		Lakukan("tap Menu Award TombolAward");
 		Assert.Equal("award", Host.SceneName);
@@ -127,6 +138,12 @@ public class MenuTests : Uji
 		Assert.True(Tampil("Halaman4"));
 		Lakukan("tap Halaman4 MunculkanSelanjutnya");
 		Assert.Equal("main", Host.SceneName);
+
+		// halaman terakhir yang otomatis juga kembali ke main
+		Buka("petunjuk");
+		Lakukan("set Halaman4 otomatis true");
+		Tunggu(16.2f);
+		Assert.Equal("main", Host.SceneName);
 	}
 
 	[Fact]
@@ -144,6 +161,11 @@ public class MenuTests : Uji
 	[Fact]
 	public void KarakterTerpilihSampaiKeStage()
 	{
+		// tanpa memilih: karakter pertama
+		Buka("karakter");
+		Lakukan("tap Menu PindahScene level1");
+		Assert.Equal("Karakter1Kiri", Dari<SpriteRenderer>("User").sprite.name);
+
 		Buka("karakter");
 		Lakukan("tap PilihKarakter Masuk");
 		Assert.Equal(0f, Obj("Potret2").transform.position.x, 3);
@@ -196,6 +218,17 @@ public class MenuTests : Uji
 		Lakukan("swipe 200 0");
 		Tunggu(1);
 		Assert.Equal(30f, Obj("MainCamera").transform.position.x);
+
+		// langkah 0.1: berhenti tepat di halaman pertama
+		Buka("pilihlevel");
+		Lakukan("set MainCamera banyakPergeseran 0.1");
+		Lakukan("swipe -200 0");
+		Tunggu(4);
+		Lakukan("swipe 200 0");
+		Tunggu(4);
+		Lakukan("swipe 200 0");
+		Tunggu(4);
+		Assert.Equal(0f, Obj("MainCamera").transform.position.x);
 
 		Buka("award");
 		Lakukan("swipe 0 -200");

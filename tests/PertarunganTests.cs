@@ -46,6 +46,22 @@ public class PertarunganTests : Uji
 		Assert.Equal("serang2", ai.DecisionTreeEvaluation(new[] { "diam", "dekat", "n=full" }, urutan, tabel));
 		Assert.Equal("bertahan", ai.DecisionTreeEvaluation(new[] { "maju", "jauh", "n>=pukulan" }, urutan, tabel));
 		Assert.Equal("diam", ai.DecisionTreeEvaluation(new[] { "bertahan1", "dekat", "n=0" }, urutan, tabel));
+
+		// baris yang gagal di kolom pertama tidak ikut dipilih
+		ai.panjangData = 3;
+		string[,] sebagian = { { "diam", "jauh", "n=0", "mundur" }, { "maju", "dekat", "n=full", "serang" }, { "maju", "jauh", "n=full", "maju" } };
+		Assert.Equal("mundur", ai.DecisionTreeEvaluation(new[] { "maju", "dekat", "n=0" }, urutan, sebagian));
+		// kolom asli di luar jumlah kolom yang tersisa tetap dicari
+		ai.panjangData = 2;
+		Assert.Equal(2, ai.CariIndeksAtribut(0, new[,] { { "p" }, { "q" } }, new[,] { { "a", "b", "p", "r" }, { "c", "d", "q", "s" } }));
+
+		// panjangData lebih dari baris di file (yang diakhiri baris baru): baris kosong tidak dihitung
+		Buka("level1");
+		Lakukan("set NPC panjangData 100");
+		Host.Step();
+		ai = Dari<NPCController>("NPC");
+		Assert.Equal(80, ai.panjangData);
+		Assert.Equal(new[] { 2, 0, 1 }, (int[])Pribadi(ai, "urutanAtribut"));
 	}
 
 	[Fact]
@@ -87,6 +103,23 @@ public class PertarunganTests : Uji
 		Assert.Equal(3, user.nilaiController.nilai);
 		Assert.Equal(1, user.jumlahTendanganMasuk);
 		Assert.Equal("Score: 3", Teks("NilaiUser"));
+	}
+
+	[Fact]
+	public void MenundukMenghindariPukulan()
+	{
+		MulaiTanpaNpc();
+		Mendekat();
+		Tunggu(0.5f);
+		Lakukan("set User nunggugerak 1");
+		Lakukan("tap User menunduk");
+		Lakukan("tap Npc pukul");
+		Tunggu(0.5f);
+		Assert.Equal("menunduk", Dari<Character>("User").state);
+		Assert.Equal(0, Dari<Nilai>("NilaiNpc").nilai);
+		Tunggu(1);
+		Assert.Equal("diam", Dari<Character>("User").state);
+		Assert.Equal(2.045328f, Dari<BoxCollider2D>("User").size.y);
 	}
 
 	[Fact]

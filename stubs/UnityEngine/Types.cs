@@ -52,6 +52,7 @@ namespace UnityEngine
 		public static float Abs(float f) { return Math.Abs(f); }
 		public static float Sign(float f) { return f >= 0 ? 1 : -1; }
 		public static float Log(float f, float p) { return (float)Math.Log(f, p); }
+		public static float Round(float f) { return (float)Math.Round(f); }
 	}
 
 	public static class Random
