@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>The training scene as the start builds it: job 15.</summary>
+/// <summary>The training scene as the start builds it.</summary>
 public class LatihanTests : Uji
 {
 	// jalankan frame sampai objek itu kurang dari jarak di depan user

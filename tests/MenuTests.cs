@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The menu-side scenes as the start builds them: jobs 1-3, 5-11 and 16-18.</summary>
+/// <summary>The menu-side scenes as the start builds them, with the saved coins, scores and sorting.</summary>
 public class MenuTests : Uji
 {
 	[Fact]

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The fight stage as the start builds it: jobs 4, 12, 13 and 14, and the NPC's rules.</summary>
+/// <summary>The fight stage as the start builds it (pause, the round, the judging) and the NPC's rules.</summary>
 public class PertarunganTests : Uji
 {
 	// babak dimulai, NPC diam supaya hasilnya pasti
