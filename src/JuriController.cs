@@ -43,7 +43,7 @@ public class JuriController : MonoBehaviour
 	public void Evaluasi()
 	{
 		string evaUser = string.Empty;
-		string evaNpc = string.Empty;;
+		string evaNpc = string.Empty;
 		
 		//evaluasi untuk user
 		evaUser += "Hit = "+user.jumlahPukulan+"\n";

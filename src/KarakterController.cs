@@ -17,8 +17,8 @@ public class KarakterController : MonoBehaviour
 	public Character karakterUser;
 	public Character karakterNpc;
 	
-	//jika true ini randkter user dan npc di pertarungan
-	//jika false ini randkter user
+	//jika true ini karakter user dan npc di pertarungan
+	//jika false ini karakter user
 	public bool inStage;
 	
 	public int indeksUser;
