@@ -26,8 +26,8 @@ public class PenghasilDuit : MonoBehaviour {
     }
     public void BuatDuit()
     {
-        Transform Duitt = Instantiate(duitPrefab) as Transform;
+        Transform duit = Instantiate(duitPrefab) as Transform;
         // The Vector2 converts with z set to 0; x follows this object, height is fixed.
-        Duitt.transform.position = new Vector2(transform.position.x, y);
+        duit.transform.position = new Vector2(transform.position.x, y);
     }
 }

@@ -22,11 +22,11 @@ public class Serangan : MonoBehaviour {
 		// Random mode shifts the start by up to x and y and adds up to v to speed, so x, y and v
 		// set the spread.
 		if (random) {
-			float normDist = Random.Range (0f, x);
-			float normDist2 = Random.Range (0f, y);
-			float randDist = Random.Range (0f, v);
-			transform.position = new Vector2 (transform.position.x + normDist, transform.position.y + normDist2);
-			speed = speed + randDist;
+			float geserX = Random.Range (0f, x);
+			float geserY = Random.Range (0f, y);
+			float tambahKecepatan = Random.Range (0f, v);
+			transform.position = new Vector2 (transform.position.x + geserX, transform.position.y + geserY);
+			speed = speed + tambahKecepatan;
 		}
 	}
 	
