@@ -86,7 +86,7 @@ public class NPCController : MonoBehaviour {
 		TentukanAtributPadaTree();
 	}
 	
-	private void RoulleteWheel(){
+	private void RouletteWheel(){
 		// value is always 0 here, so none of the branches match.
 		int value = 0;
 
@@ -669,13 +669,13 @@ public class NPCController : MonoBehaviour {
 				//ngitung entropi akhir
 				for(int a = 0; a < entitasPada1Atribut.Length; a++){
 					
-					float atributAccess = HitungBanyakEntitasPadaAtribut(entitasPada1Atribut[a], data, x);
+					float banyakEntitas = HitungBanyakEntitasPadaAtribut(entitasPada1Atribut[a], data, x);
 					
 					float entrVal = HitungEntropi(data, entitasPada1Atribut[a], x);
 					
 					// Weighted entropy: (rows with this value / all rows) * entropy of the results
 					// among them. With 3 of 10 rows at entropy 1, this adds 0.3.
-					entr += (atributAccess / panjangData) * entrVal;
+					entr += (banyakEntitas / panjangData) * entrVal;
 					
 				}
 				
@@ -712,9 +712,7 @@ public class NPCController : MonoBehaviour {
 				
 			}
 			
-			//reset array 2d, refill lagi
-			data = new string[panjangData, banyakAtribut-1];
-			
+			//data diganti dengan yang atributnya sudah dihapus
 			data = dataPura;
 			
 			//banyak atribut dikurang satu
