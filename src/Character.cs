@@ -125,19 +125,19 @@ public class Character : MonoBehaviour
 		{
 			gerakan.Play("diam_kiri");
 		}
-		string cerita;
+		string trigger;
 		if(musuh.transform.position.x > this.transform.position.x)
 		{
-			cerita = "salam_kanan";
+			trigger = "salam_kanan";
 		}
 		else
 		{
-			cerita = "salam_kiri";
+			trigger = "salam_kiri";
 		}
 		
 		// Setting "salam" keeps Update from re-triggering idle until lagiSalam ends.
 		state = "salam";
-		gerakan.SetTrigger(cerita);
+		gerakan.SetTrigger(trigger);
 	}
 	
 	//method untuk lagi salam
@@ -151,18 +151,18 @@ public class Character : MonoBehaviour
 	public void diam()
 	{
 		ColliderBerdiri();
-		string cerita;
+		string trigger;
 		if(musuh.transform.position.x > this.transform.position.x)
 		{
-			cerita = "diam_kanan";
+			trigger = "diam_kanan";
 		}
 		else
 		{
-			cerita = "diam_kiri";
+			trigger = "diam_kiri";
 		}
 		
 		state = "diam";
-		gerakan.SetTrigger(cerita);
+		gerakan.SetTrigger(trigger);
 	}	
 	
 	//method untuk abis gerakan selesai
@@ -213,17 +213,17 @@ public class Character : MonoBehaviour
 	{
 		//ke kanan
 		
-		string cerita;
+		string trigger;
 		if(musuh.transform.position.x > this.transform.position.x)
 		{
-			cerita = "maju_kanan";
+			trigger = "maju_kanan";
 		}
 		else
 		{
-			cerita = "mundur_kiri";
+			trigger = "mundur_kiri";
 		}
 		
-		gerakan.SetTrigger(cerita);
+		gerakan.SetTrigger(trigger);
 		// Translate works in local space, so a flipped or rotated transform would change the
 		// direction.
 		this.gameObject.transform.Translate(new Vector3(jarakMajuMundur,0,0));
@@ -234,17 +234,17 @@ public class Character : MonoBehaviour
 	public void keKiri()
 	{
 		//ke kiri
-		string cerita;
+		string trigger;
 		if(musuh.transform.position.x > this.transform.position.x)
 		{
-			cerita = "mundur_kanan";
+			trigger = "mundur_kanan";
 		}
 		else
 		{
-			cerita = "maju_kiri";
+			trigger = "maju_kiri";
 		}
 		
-		gerakan.SetTrigger(cerita);
+		gerakan.SetTrigger(trigger);
 		this.gameObject.transform.Translate(new Vector3(-jarakMajuMundur,0,0));
 		StartCoroutine("AbisGerak");
 	}
@@ -267,28 +267,27 @@ public class Character : MonoBehaviour
 	//method untuk menunduk kanan
 	public void menundukKanan()
 	{
-		string cerita = "menunduk_kanan";
+		string trigger = "menunduk_kanan";
 		// Crouching reports "menunduk" until AbisGerak returns the fighter to idle.
 		state = "menunduk";
-		gerakan.SetTrigger(cerita);
+		gerakan.SetTrigger(trigger);
 		StartCoroutine("AbisGerak");
 	}
 	
 	//method untuk menunduk kiri
 	public void menundukKiri()
 	{
-		string cerita = "menunduk_kiri";
+		string trigger = "menunduk_kiri";
 		state = "menunduk";
-		gerakan.SetTrigger(cerita);
+		gerakan.SetTrigger(trigger);
 		StartCoroutine("AbisGerak");
 	}
 	
 	public void lompat()
 	{
-		string cerita = "lompat";
 		// This "lompat" state is overwritten by diam right below; only sedangLompat keeps the jump
 		// going.
-		state = cerita;
+		state = "lompat";
 		sedangLompat = true;
 		diam();
 	}
@@ -424,7 +423,7 @@ public class Character : MonoBehaviour
 	//method untuk pukul ke kanan
 	public void pukulKanan()
 	{
-		string cerita = "pukul_kanan";
+		string trigger = "pukul_kanan";
 		string namaGerakan = "Katak Melempar Tubuh";
 		// The move only counts, spawns a hitbox and spends energy when energy suffices; otherwise
 		// the fighter goes idle and shows the warning.
@@ -433,7 +432,7 @@ public class Character : MonoBehaviour
 			jumlahPukulan++;
 			namaGerakanController.tulisNamaGerakan(namaGerakan);
 			buatPukulan(true,xPukul,yPukul);
-			gerakan.SetTrigger(cerita);
+			gerakan.SetTrigger(trigger);
 			energi.kurangEnergi(energi.energiPukulan);
 		}
 		else
@@ -445,14 +444,14 @@ public class Character : MonoBehaviour
 	//method untuk pukul1 ke kanan
 	public void pukul1Kanan()
 	{
-		string cerita = "pukul1_kanan";
+		string trigger = "pukul1_kanan";
 		string namaGerakan = "Naga Terbang Dalam";
 		if(energi.cekEnergi(energi.energiPukulan))
 		{
 			jumlahPukulan++;
 			namaGerakanController.tulisNamaGerakan(namaGerakan);
 			buatPukulan(true,xPukul1,yPukul1);
-			gerakan.SetTrigger(cerita);	
+			gerakan.SetTrigger(trigger);	
 			energi.kurangEnergi(energi.energiPukulan);
 		}	
 		else
@@ -464,14 +463,14 @@ public class Character : MonoBehaviour
 	//method untuk tendang ke kanan
 	public void tendangKanan()
 	{
-		string cerita = "tendang_kanan";
+		string trigger = "tendang_kanan";
 		string namaGerakan = "Harimau Membuka Jalan";
 		if(energi.cekEnergi(energi.energiTendangan))
 		{
 			jumlahTendangan++;
 			namaGerakanController.tulisNamaGerakan(namaGerakan);
 			buatTendangan(true,xTendang,yTendang);
-			gerakan.SetTrigger(cerita);	
+			gerakan.SetTrigger(trigger);	
 			energi.kurangEnergi(energi.energiTendangan);
 		}	
 		else
@@ -484,14 +483,14 @@ public class Character : MonoBehaviour
 	//method untuk tendang1 ke kanan
 	public void tendang1Kanan()
 	{
-		string cerita = "tendang1_kanan";
+		string trigger = "tendang1_kanan";
 		string namaGerakan = "Ikan Terbang Menjulang ke Angkasa";
 		if(energi.cekEnergi(energi.energiTendangan))
 		{
 			jumlahTendangan++;
 			namaGerakanController.tulisNamaGerakan(namaGerakan);
 			buatTendangan(true,xTendang1,yTendang1);
-			gerakan.SetTrigger(cerita);	
+			gerakan.SetTrigger(trigger);	
 			energi.kurangEnergi(energi.energiTendangan);
 		}	
 		else
@@ -504,7 +503,7 @@ public class Character : MonoBehaviour
 	//method untuk pukul ke kiri
 	public void pukulKiri()
 	{
-		string cerita = "pukul_kiri";
+		string trigger = "pukul_kiri";
 		string namaGerakan = "Katak Melempar Tubuh";
 		if(energi.cekEnergi(energi.energiPukulan))
 		{
@@ -513,7 +512,7 @@ public class Character : MonoBehaviour
 			// Left-facing variants negate the x offset so the hitbox spawns on the opponent's
 			// side.
 			buatPukulan(false,-xPukul,yPukul);
-			gerakan.SetTrigger(cerita);	
+			gerakan.SetTrigger(trigger);	
 			energi.kurangEnergi(energi.energiPukulan);
 		}	
 		else
@@ -525,14 +524,14 @@ public class Character : MonoBehaviour
 	//method untuk pukul1 ke kiri
 	public void pukul1Kiri()
 	{
-		string cerita = "pukul1_kiri";
+		string trigger = "pukul1_kiri";
 		string namaGerakan = "Naga Terbang Dalam";
 		if(energi.cekEnergi(energi.energiPukulan))
 		{
 			jumlahPukulan++;
 			namaGerakanController.tulisNamaGerakan(namaGerakan);
 			buatPukulan(false,-xPukul1,yPukul1);
-			gerakan.SetTrigger(cerita);	
+			gerakan.SetTrigger(trigger);	
 			energi.kurangEnergi(energi.energiPukulan);
 		}	
 		else
@@ -545,14 +544,14 @@ public class Character : MonoBehaviour
 	//method untuk tendang ke kiri
 	public void tendangKiri()
 	{
-		string cerita = "tendang_kiri";
+		string trigger = "tendang_kiri";
 		string namaGerakan = "Harimau Membuka Jalan";
 		if(energi.cekEnergi(energi.energiTendangan))
 		{
 			jumlahTendangan++;
 			namaGerakanController.tulisNamaGerakan(namaGerakan);
 			buatTendangan(false,-xTendang,yTendang);
-			gerakan.SetTrigger(cerita);	
+			gerakan.SetTrigger(trigger);	
 			energi.kurangEnergi(energi.energiTendangan);
 		}	
 		else
@@ -564,14 +563,14 @@ public class Character : MonoBehaviour
 	//method untuk tendang1 ke kiri
 	public void tendang1Kiri()
 	{
-		string cerita = "tendang1_kiri";
+		string trigger = "tendang1_kiri";
 		string namaGerakan = "Ikan Terbang Menjulang ke Angkasa";
 		if(energi.cekEnergi(energi.energiTendangan))
 		{
 			jumlahTendangan++;
 			namaGerakanController.tulisNamaGerakan(namaGerakan);
 			buatTendangan(false,-xTendang1,yTendang1);
-			gerakan.SetTrigger(cerita);	
+			gerakan.SetTrigger(trigger);	
 			energi.kurangEnergi(energi.energiTendangan);
 		}	
 		else
@@ -584,42 +583,42 @@ public class Character : MonoBehaviour
 	//method untuk bertahan ke kanan
 	public void bertahanKanan()
 	{
-		string cerita = "bertahan_kanan";
+		string trigger = "bertahan_kanan";
 		// Blocks cost no energy and are not counted, unlike punches and kicks.
 		string namaGerakan = "Mawar Layu";	
 		namaGerakanController.tulisNamaGerakan(namaGerakan);
 		buatPertahanan(xBertahan,yBertahan);
-		gerakan.SetTrigger(cerita);	
+		gerakan.SetTrigger(trigger);	
 	}
 	
 	//method untuk bertahan ke kiri
 	public void bertahanKiri()
 	{
-		string cerita = "bertahan_kiri";
+		string trigger = "bertahan_kiri";
 		string namaGerakan = "Mawar Layu";	
 		namaGerakanController.tulisNamaGerakan(namaGerakan);
 		buatPertahanan(-xBertahan,yBertahan);
-		gerakan.SetTrigger(cerita);	
+		gerakan.SetTrigger(trigger);	
 	}
 	
 	//method untuk bertahan1 ke kanan
 	public void bertahan1Kanan()
 	{
-		string cerita = "bertahan1_kanan";
+		string trigger = "bertahan1_kanan";
 		string namaGerakan = "Rajawali Membuka Sayap";	
 		namaGerakanController.tulisNamaGerakan(namaGerakan);
 		buatPertahanan(xBertahan1,yBertahan1);
-		gerakan.SetTrigger(cerita);	
+		gerakan.SetTrigger(trigger);	
 	}
 	
 	//method untuk bertahan1 ke kiri
 	public void bertahan1Kiri()
 	{
-		string cerita = "bertahan1_kiri";
+		string trigger = "bertahan1_kiri";
 		string namaGerakan = "Rajawali Membuka Sayap";
 		namaGerakanController.tulisNamaGerakan(namaGerakan);
 		buatPertahanan(-xBertahan1,yBertahan1);
-		gerakan.SetTrigger(cerita);	
+		gerakan.SetTrigger(trigger);	
 	}
 	
 	public void buatPukulan(bool kanan, float xtambahan, float ytambahan)
