@@ -69,10 +69,10 @@ public class LoadingController : MonoBehaviour {
 	
 	public string[] ReadFile(string file_path){
 
-		TextAsset tt = Resources.Load(file_path) as TextAsset;
+		TextAsset asetTeks = Resources.Load(file_path) as TextAsset;
 		// Splits on '\n' only, so a file with Windows line endings leaves a trailing '\r' on each
 		// tip.
-		string[] lines = tt.text.Split("\n"[0]);
+		string[] lines = asetTeks.text.Split("\n"[0]);
 		
 		return lines;
 	}

@@ -14,7 +14,7 @@ public class NPCController : MonoBehaviour {
 	
 	private Energi energiNpc;
 
-	private Character script;
+	private Character karakterNpc;
 
 	public float jarakDekat = 3;
 	public float jarakGarisDekat = .5f;
@@ -73,8 +73,8 @@ public class NPCController : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		script = npc.gameObject.GetComponent<Character>();
-		karakterUser = script.musuh;
+		karakterNpc = npc.gameObject.GetComponent<Character>();
+		karakterUser = karakterNpc.musuh;
 		banyakAtributAbadi = banyakAtribut;
 		
 		data = ReadFile(nama_file);
@@ -121,7 +121,7 @@ public class NPCController : MonoBehaviour {
 		if (start.bolehMulai) {
 
 			//get energi
-			energiNpc = script.energi;
+			energiNpc = karakterNpc.energi;
 
 			if(flag){
 		
@@ -155,7 +155,7 @@ public class NPCController : MonoBehaviour {
 	
 	private float hitungJarakGarisKanan(){
 		
-		jarakGarisKanan = Mathf.Abs (npc.gameObject.transform.position.x - script.garisKanan.gameObject.transform.position.x);
+		jarakGarisKanan = Mathf.Abs (npc.gameObject.transform.position.x - karakterNpc.garisKanan.gameObject.transform.position.x);
 		
 		return jarakGarisKanan;
 	}
@@ -172,7 +172,7 @@ public class NPCController : MonoBehaviour {
 	
 	private float hitungJarakGarisKiri(){
 		
-		jarakGarisKiri = Mathf.Abs (npc.gameObject.transform.position.x - script.garisKiri.gameObject.transform.position.x);
+		jarakGarisKiri = Mathf.Abs (npc.gameObject.transform.position.x - karakterNpc.garisKiri.gameObject.transform.position.x);
 		
 		return jarakGarisKiri;
 	}
@@ -610,11 +610,11 @@ public class NPCController : MonoBehaviour {
 	/// </summary>
 	public string[,] ReadFile(string file_path){
 		
-		TextAsset tt = Resources.Load(file_path) as TextAsset;
+		TextAsset asetTeks = Resources.Load(file_path) as TextAsset;
 		
 		string[,] returnValue = new string[panjangData, banyakAtribut];
 		
-		string[] lines = tt.text.Split("\n"[0]);
+		string[] lines = asetTeks.text.Split("\n"[0]);
 		
 		//jumlah data
 		int countData = 0;

@@ -45,20 +45,20 @@ public class Produksi : MonoBehaviour {
 	// untuk membuat objek
 	public void ProduksiObjek()
 	{
-		Transform temp = Instantiate(objekPrefab) as Transform;
-		temp.position = new Vector2(transform.position.x, transform.position.y);
+		Transform objek = Instantiate(objekPrefab) as Transform;
+		objek.position = new Vector2(transform.position.x, transform.position.y);
 		// apabila yang dibuat robot, maka
 		if (produksiRobot == true) {
 			// Robot and PenghasilDuit must both be on a robot prefab, or GetComponent returns null
 			// and this line throws.
-			temp.GetComponent<Robot> ().nilaiUser = nilaiUser;
-			temp.GetComponent<PenghasilDuit> ().duitPrefab = duitPrefab;
+			objek.GetComponent<Robot> ().nilaiUser = nilaiUser;
+			objek.GetComponent<PenghasilDuit> ().duitPrefab = duitPrefab;
 		} else {
 			// apabila bukan robot dan produksi tidak konstan
 			if (konstan == false) {
 				// Non-robot objects only get a money prefab in random mode; in constant mode any
 				// PenghasilDuit on them keeps its prefab value.
-				temp.GetComponent<PenghasilDuit> ().duitPrefab = duitPrefab;
+				objek.GetComponent<PenghasilDuit> ().duitPrefab = duitPrefab;
 			}
 		}
 	}
